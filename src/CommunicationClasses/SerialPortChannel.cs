@@ -68,7 +68,7 @@ namespace Configurer.CommonObjects.CommunicationClasses
                 // name used as title, name and id.
                 return SerialPort.GetPortNames().Select(port => new SerialPortChannel(port, port, port, priority)).ToList();
             }
-            catch (COMException)
+            catch (Exception exception) when (exception is COMException || exception is NotImplementedException)
             {
                 return SerialPort.GetPortNames().Select(port => new SerialPortChannel(port, port, port, priority)).ToList();
             }

@@ -1,9 +1,8 @@
 /*
  * Returns a NuGet package repository created by PackageRepositoryFactory.Default, through which
- * package lookups are made.
+ * package lookups are made. An empty address opens the default firmware feed.
  */
 using NuGet;
-using Jalmenex.Common.Tools.PathHelper;
 
 namespace Configurer.CommonObjects.Firmware
 {
@@ -11,7 +10,7 @@ namespace Configurer.CommonObjects.Firmware
     {
         public static IPackageRepository GetInstance(string packageRepositoryAddress = "")
         {
-            return PackageRepositoryFactory.Default.CreateRepository("http://appcontent.example:86/nuget");
+            return PackageRepositoryFactory.Default.CreateRepository(string.IsNullOrEmpty(packageRepositoryAddress) ? "http://appcontent.example:86/nuget" : packageRepositoryAddress);
         }
     }
 }
