@@ -32,12 +32,13 @@ namespace Configurer.CommonObjects.ConfigurationClasses {
 		}
 
 		public IClipboardItem GetClipboardItemById(object id) {
-			// Items whose communication id is null never match, so a null id never finds anything.
-			return ClipboardItems.FirstOrDefault(clipboardItem => clipboardItem.GetCommunicationId()?.Equals(id) ?? false);
+			// Null entries and items whose communication id is null never match, so a null id never
+			// finds anything.
+			return ClipboardItems.FirstOrDefault(clipboardItem => clipboardItem?.GetCommunicationId()?.Equals(id) ?? false);
 		}
 
 		public IClipboardItem GetClipboardItemByAdditionalId(object id) {
-			return ClipboardItems.FirstOrDefault(clipboardItem => clipboardItem.GetAdditionalId()?.Equals(id) ?? false);
+			return ClipboardItems.FirstOrDefault(clipboardItem => clipboardItem?.GetAdditionalId()?.Equals(id) ?? false);
 		}
 	}
 }

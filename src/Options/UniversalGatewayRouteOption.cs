@@ -9,6 +9,6 @@ namespace Configurer.CommonObjects.Options
     [DataContract]
     public class UniversalGatewayRouteOption : IOption
     {
-        [DataMember] public string Name { get; private set; } = "UniversalGatewayModeOption";
+        [DataMember] public string Name { get; private set; } = "UniversalGatewayRouteOption";
     }
 }

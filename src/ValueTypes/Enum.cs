@@ -75,7 +75,7 @@ namespace Configurer.CommonObjects.ValueTypes
 
         public override int GetHashCode()
         {
-            return (ElementPossibleValues != null ? ElementPossibleValues.GetHashCode() : 0)*397;
+            return (ElementPossibleValues != null ? ElementPossibleValues.Count : 0)*397;
         }
     }
 }

@@ -101,6 +101,9 @@ namespace Configurer.CommonObjects.Tests
             var clipboard = new Clipboard();
             clipboard.Add(device.RootCatalogue);
             Assert.Null(clipboard.GetClipboardItemById(null));
+            clipboard.Add(new UncloneableItem());
+            Assert.Null(clipboard.GetClipboardItemById(10));
+            Assert.Null(clipboard.GetClipboardItemByAdditionalId("T1"));
             clipboard.Clear();
             Assert.Null(clipboard.Head);
         }
@@ -126,6 +129,15 @@ namespace Configurer.CommonObjects.Tests
 
             Assert.Equal(0, ParameterCatalogue.Empty.Id);
             Assert.NotSame(ParameterCatalogue.Empty, ParameterCatalogue.Empty);
+        }
+
+        private class UncloneableItem : IClipboardItem
+        {
+            public object GetValue() => null;
+            public ParameterCatalogue GetParent() => null;
+            public object GetId() => 1;
+            public object GetCommunicationId() => 10;
+            public object GetAdditionalId() => "T1";
         }
 
         private class TestService : IProtocolInfoService, IInfoService

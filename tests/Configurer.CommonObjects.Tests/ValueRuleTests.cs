@@ -53,6 +53,7 @@ namespace Configurer.CommonObjects.Tests
             Assert.Equal(value, new EnumValue(new List<Enum> { off, on }, on));
             Assert.NotEqual(value, new EnumValue(new List<Enum> { off, on }, off));
             Assert.NotEqual(value, new EnumValue(new List<Enum> { on, off }, on));
+            Assert.Contains(new EnumValue(new List<Enum> { off, on }, on), new HashSet<EnumValue> { value });
         }
 
         [Fact]
@@ -62,6 +63,8 @@ namespace Configurer.CommonObjects.Tests
             Assert.Equal(new AdditionalIdOption(null), new AdditionalIdOption(null));
             Assert.Equal(0, new AdditionalIdOption(null).GetHashCode());
             Assert.NotEqual(new AdditionalIdOption("T1"), new AdditionalIdOption(null));
+            Assert.Equal(nameof(UniversalGatewayRouteOption), new UniversalGatewayRouteOption().Name);
+            Assert.NotEqual(new UniversalGatewayModeOption().Name, new UniversalGatewayRouteOption().Name);
 
             var status = new AdditionalStatus(ErrorLevel.Critical, "Sensor lost");
             Assert.Equal(status, new AdditionalStatus(ErrorLevel.Critical, "Sensor lost"));
