@@ -75,7 +75,7 @@ namespace Configurer.CommonObjects.ArchiveClasses
                     // quality, keeping both columns aligned.
                     dateTimeRow.Append(storedValue == null
                         ? $"{_csvDelimeter}{NoValue}{_csvDelimeter}"
-                        : $"{storedValue.Value}{_csvDelimeter}{storedValue.Commentary}{_csvDelimeter}");
+                        : $"{CsvCell(storedValue.Value)}{_csvDelimeter}{CsvCell(storedValue.Commentary)}{_csvDelimeter}");
 
                 }
 
@@ -83,6 +83,17 @@ namespace Configurer.CommonObjects.ArchiveClasses
             }
 
             return result.ToString();
+        }
+
+        /// <summary>
+        /// Quotes a cell holding the separator, a quote or a line break, doubling its quotes.
+        /// </summary>
+        private string CsvCell(string value)
+        {
+            var cell = $"{value}";
+            return cell.Contains(_csvDelimeter) || cell.IndexOfAny(new[] { '"', '\r', '\n' }) >= 0
+                ? "\"" + cell.Replace("\"", "\"\"") + "\""
+                : cell;
         }
     }
 }

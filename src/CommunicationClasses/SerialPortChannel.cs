@@ -54,7 +54,7 @@ namespace Configurer.CommonObjects.CommunicationClasses
                         JalmenexLogging.LogInfoException(typeof(SerialPortChannel), nameof(GetSerialPortChannels), string.Empty, e);
                     }
 
-                    if (channels.Count < portNames.Length)
+                    if (portNames.Except(channels.Select(serial => serial.PortName)).Any())
                     {
                         // Ports that WMI missed get plain names, and they take the default
                         // priority rather than the one passed in.

@@ -86,8 +86,9 @@ namespace Configurer.CommonObjects.DataValidators
         {
             unchecked
             {
-                // Combines the two bound Values as min times 397 XOR max, wrapping on overflow.
-                return (_minValue.Value.GetHashCode() * 397) ^ _maxValue.Value.GetHashCode();
+                // Combines the two bound Titles, as Equals compares them, as min times 397 XOR max,
+                // wrapping on overflow.
+                return ((_minValue.Title?.GetHashCode() ?? 0) * 397) ^ (_maxValue.Title?.GetHashCode() ?? 0);
             }
         }
     }
