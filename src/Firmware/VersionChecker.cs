@@ -25,8 +25,7 @@ namespace Configurer.CommonObjects.Firmware
         {
             IEnumerable<string> pieces = pattern.Split('.')
                 .Concat(new List<string>{"0", "0", "0"})
-                .Take(4)
-                .Select(c => c == "0" ? "0" : c);
+                .Take(4);
 
             var builder = new StringBuilder();
             foreach(var piece in pieces)
@@ -48,8 +47,7 @@ namespace Configurer.CommonObjects.Firmware
         {
             IEnumerable<string> pieces = pattern.Split('.')
                 .Concat(new List<string> { "0", "0" })
-                .Take(3)
-                .Select(c => c == "0" ? "0" : c);
+                .Take(3);
 
             var builder = new StringBuilder();
             foreach (var piece in pieces)

@@ -20,8 +20,7 @@ namespace Configurer.CommonObjects.Helpers
 
             // A root whose child has one child, called with 0, returns 2. A leaf returns
             // currentDepth unchanged.
-            var depth = subCatalogues.Select(subCatalog => GetCatalogDepth(subCatalog, currentDepth + 1)).ToList();
-            return depth.Max(x => x);
+            return subCatalogues.Max(subCatalog => GetCatalogDepth(subCatalog, currentDepth + 1));
         }
     }
 }

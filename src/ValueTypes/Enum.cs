@@ -40,7 +40,7 @@ namespace Configurer.CommonObjects.ValueTypes
     {
         public EnumValue(IReadOnlyList<Enum> elementPossibleValues, Enum selectedValue, int deviceValueShift = 0)
         {
-            ElementPossibleValues = elementPossibleValues;;
+            ElementPossibleValues = elementPossibleValues;
             SelectedValue = selectedValue;
         }
 
