@@ -20,7 +20,7 @@ namespace Configurer.CommonObjects.ArchiveClasses
         /// Uses the culture's list separator (comma or semicolon) so the spreadsheet program on the
         /// same machine splits the columns correctly.
         /// </summary>
-        private readonly string _csvDelimeter = CultureInfo.CurrentCulture.TextInfo.ListSeparator;
+        private readonly string _csvDelimiter = CultureInfo.CurrentCulture.TextInfo.ListSeparator;
 
         public Archive(IReadOnlyList<string> allParameters, IDictionary<DateTime, ICollection<ArchiveValue>> values, string source)
         {
@@ -55,9 +55,9 @@ namespace Configurer.CommonObjects.ArchiveClasses
 
             // Header row: the date column, then a value column and a quality column for each
             // parameter, e.g. "T.Value;T.Quality;".
-            row.Append(Resources.DateTime + _csvDelimeter);
-            foreach (var parametrName in AllParameters)
-                row.Append(parametrName + "." + Resources.Value + _csvDelimeter + parametrName + "." + Resources.ArchiveQuality + _csvDelimeter);
+            row.Append(Resources.DateTime + _csvDelimiter);
+            foreach (var parameterName in AllParameters)
+                row.Append(parameterName + "." + Resources.Value + _csvDelimiter + parameterName + "." + Resources.ArchiveQuality + _csvDelimiter);
 
             result.AppendLine(row.ToString());
 
@@ -65,7 +65,7 @@ namespace Configurer.CommonObjects.ArchiveClasses
             {
                 StringBuilder dateTimeRow = new StringBuilder();
                 // The timestamp is formatted with the current culture.
-                dateTimeRow.Append($"{dateTime}{_csvDelimeter}");
+                dateTimeRow.Append($"{dateTime}{_csvDelimiter}");
                 foreach (var parameter in AllParameters)
                 {
                     // Only the first entry per name is used; duplicates for the same timestamp are
@@ -74,8 +74,8 @@ namespace Configurer.CommonObjects.ArchiveClasses
                     // A missing value leaves the value cell empty and writes UNDEFINED as the
                     // quality, keeping both columns aligned.
                     dateTimeRow.Append(storedValue == null
-                        ? $"{_csvDelimeter}{NoValue}{_csvDelimeter}"
-                        : $"{CsvCell(storedValue.Value)}{_csvDelimeter}{CsvCell(storedValue.Commentary)}{_csvDelimeter}");
+                        ? $"{_csvDelimiter}{NoValue}{_csvDelimiter}"
+                        : $"{CsvCell(storedValue.Value)}{_csvDelimiter}{CsvCell(storedValue.Commentary)}{_csvDelimiter}");
 
                 }
 
@@ -91,7 +91,7 @@ namespace Configurer.CommonObjects.ArchiveClasses
         private string CsvCell(string value)
         {
             var cell = $"{value}";
-            return cell.Contains(_csvDelimeter) || cell.IndexOfAny(new[] { '"', '\r', '\n' }) >= 0
+            return cell.Contains(_csvDelimiter) || cell.IndexOfAny(new[] { '"', '\r', '\n' }) >= 0
                 ? "\"" + cell.Replace("\"", "\"\"") + "\""
                 : cell;
         }

@@ -138,13 +138,13 @@ namespace Configurer.CommonObjects.CommunicationClasses
         /// Copies the services into a private dictionary, so later changes to the caller's
         /// collection do not affect this object; a null dictionary throws.
         /// </summary>
-        public DeviceOfflineCommunication(IReadOnlyDictionary<string, IDeviceService> possbileServices, Bitmap onlineImage, Bitmap offlineImage, string deviceProtocolName = "", string version = "")
+        public DeviceOfflineCommunication(IReadOnlyDictionary<string, IDeviceService> possibleServices, Bitmap onlineImage, Bitmap offlineImage, string deviceProtocolName = "", string version = "")
         {
             ProtocolName = deviceProtocolName;
             Version = version;
             OnlineImage = onlineImage;
             OfflineImage = offlineImage;
-            _possibleDeviceServices = possbileServices.ToDictionary(kvp => kvp.Key, kvp => kvp.Value);
+            _possibleDeviceServices = possibleServices.ToDictionary(kvp => kvp.Key, kvp => kvp.Value);
         }
 
         /// <summary>

@@ -16,16 +16,16 @@ namespace Configurer.CommonObjects.ConfigurationClasses {
 		}
 
 		public void AddDevice(Device device) {
-			var clipboardsoDevice = new Clipboard();
+			var deviceClipboard = new Clipboard();
 			// Each parameter is cloned by Clipboard.Add, so the backup keeps the values as they
 			// were at this call.
-			foreach (Parameter dParameter in device.AllDeviceParameters) {
-				clipboardsoDevice.Add(dParameter);
+			foreach (Parameter parameter in device.AllDeviceParameters) {
+				deviceClipboard.Add(parameter);
 			}
 
 			// Dictionary.Add throws if the same device id is backed up twice; check Contains
 			// first.
-			BackupedDevices.Add(device.Id, clipboardsoDevice);
+			BackupedDevices.Add(device.Id, deviceClipboard);
 		}
 
 		/// <summary>
