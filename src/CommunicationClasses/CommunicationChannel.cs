@@ -5,7 +5,7 @@ namespace Configurer.CommonObjects.CommunicationClasses {
 		/// <summary>
 		/// Priority defaults to 255, the top of the byte range.
 		/// </summary>
-		public CommunicationChannel(string title, object id, byte priority = 255) {
+		public CommunicationChannel(string title, object id, byte priority = byte.MaxValue) {
 			_title = title;
 			Priority = priority;
 			Id = id;

@@ -14,7 +14,7 @@ namespace Configurer.CommonObjects.CommunicationClasses
     /// </summary>
     public class SerialPortChannel : CommunicationChannel
     {
-        private SerialPortChannel(string title, string portName, string portId, byte priority = 0xFF) : base(title, portId, priority)
+        private SerialPortChannel(string title, string portName, string portId, byte priority = byte.MaxValue) : base(title, portId, priority)
         {
             PortName = portName;
         }
@@ -25,7 +25,7 @@ namespace Configurer.CommonObjects.CommunicationClasses
         /// Lists ports from WMI Win32_SerialPort to get friendly names, then adds any ports that
         /// only SerialPort.GetPortNames reports.
         /// </summary>
-        public static IReadOnlyList<SerialPortChannel> GetSerialPortChannels(byte priority = 0xFF)
+        public static IReadOnlyList<SerialPortChannel> GetSerialPortChannels(byte priority = byte.MaxValue)
         {
             var channels = new List<SerialPortChannel>();
             var portNames = SerialPort.GetPortNames();
